@@ -12,6 +12,7 @@ namespace ZalmeLio {
 
 		public partial class HeadgearFrame : Apparel
 		{
+			private bool init;
 			/// <summary>
 			/// Hides the item's usual worn graphic and draws its own texture over the wearer's
 			/// head, but only while the wearer is standing.
