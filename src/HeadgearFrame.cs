@@ -25,8 +25,7 @@ namespace ZalmeLio {
 					// cleared every 120 ticks, so the graphic is removed again if it comes back.
 					if (!init)
 					{
-						ApparelGraphicRecord record = default(ApparelGraphicRecord);
-						ApparelGraphicRecordGetter.TryGetGraphicApparel(this, Wearer.story.bodyType, out record);
+						ApparelGraphicRecordGetter.TryGetGraphicApparel(this, Wearer.story.bodyType, out ApparelGraphicRecord record);
 						Wearer.Drawer.renderer.graphics.apparelGraphics.Remove(record);
 						// Clearing the portrait cache makes portraits redraw without the removed
 						// graphic.
@@ -40,7 +39,7 @@ namespace ZalmeLio {
 					}
 					if (Wearer.GetPosture() == PawnPosture.Standing)
 					{
-						Material material = GraphicDatabase.Get<Graphic_Multi>(def.graphicData.texPath, ShaderDatabase.Cutout, Vector2.one, this.DrawColor).MatAt(Wearer.Rotation, null);
+						Material material = GraphicDatabase.Get<Graphic_Multi>(def.graphicData.texPath, ShaderDatabase.Cutout, Vector2.one, DrawColor).MatAt(Wearer.Rotation, null);
 						Vector3 s = new Vector3(1f, 1f, 1f);
 						Matrix4x4 matrix = default(Matrix4x4);
 
@@ -73,7 +72,7 @@ namespace ZalmeLio {
 							}
 
 						}
-						if (Wearer.Awake() || Wearer.Downed == false)
+						if (Wearer.Awake() || !Wearer.Downed)
 						{
 							// The y of 1 sets draw layer height, and the z of 0.365 lifts the mesh
 							// up to head position.
@@ -93,7 +92,7 @@ namespace ZalmeLio {
 			public override void Tick()
 			{
 				base.Tick();
-				if (Wearer.DestroyedOrNull() && init == true)
+				if (Wearer.DestroyedOrNull() && init)
 				{
 					init = false;
 				}
