@@ -40,11 +40,10 @@ namespace ZalmeLio {
 					if (Wearer.GetPosture() == PawnPosture.Standing)
 					{
 						Material material = GraphicDatabase.Get<Graphic_Multi>(def.graphicData.texPath, ShaderDatabase.Cutout, Vector2.one, DrawColor).MatAt(Wearer.Rotation, null);
-						Vector3 s = new Vector3(1f, 1f, 1f);
 						Matrix4x4 matrix = default(Matrix4x4);
 
 
-						Vector3 corr = new Vector3(0, 0, 0);
+						Vector3 corr = Vector3.zero;
 
 						// The sideways offset depends on facing: 0.05 for the male body type and
 						// 0.1 for all other body types, negative when facing west. North and south
@@ -76,7 +75,7 @@ namespace ZalmeLio {
 						{
 							// The y of 1 sets draw layer height, and the z of 0.365 lifts the mesh
 							// up to head position.
-							matrix.SetTRS(Wearer.DrawPos + new Vector3(0f, 1f, 0.365f) + corr, Quaternion.AngleAxis(0, Vector3.up), s);
+							matrix.SetTRS(Wearer.DrawPos + new Vector3(0f, 1f, 0.365f) + corr, Quaternion.identity, Vector3.one);
 							Graphics.DrawMesh(MeshPool.humanlikeHeadSet.MeshAt(Wearer.Rotation), matrix, material, 0);
 						}
 					}

@@ -14,7 +14,7 @@ namespace UnityEngine
 	public struct Vector3
 	{
 		public float x, y, z;
-		public static Vector3 up = new(0f, 1f, 0f);
+		public static Vector3 zero, one = new(1f, 1f, 1f);
 		public Vector3(float x, float y, float z)
 		{
 			this.x = x;
@@ -33,10 +33,7 @@ namespace UnityEngine
 
 	public struct Quaternion
 	{
-		public static Quaternion AngleAxis(float angle, Vector3 axis)
-		{
-			return default;
-		}
+		public static Quaternion identity;
 	}
 
 	public struct Matrix4x4
